@@ -1,0 +1,10 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class HealPackGenerator : RatioGenerator
+{
+    protected override void UpdateGenerateRatio()
+    {
+        generateRatio = defaultGenerateRatio*StageManager.heroInventory.healPackDrop.value / 100.0f;
+    }
+}

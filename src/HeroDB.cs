@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+[System.Serializable] public class HeroDBData
+{
+    [SerializeField] public Hero prefab;
+    [SerializeField] public int defaultDamage;
+    [SerializeField] public int defaultHp;
+    [SerializeField] public Sprite icon;
+    [SerializeField] public bool isDefaultHero;
+    [SerializeField] public Sprite ultimateIcon;
+    [SerializeField] public Sprite normalSkillIcon;
+}
+
+[System.Serializable] public class HeroDBDictionary : SerializableDictionary<string, HeroDBData>
+{
+}
+
+public class HeroDB : DB<HeroDB, string, HeroDBData>
+{
+    [SerializeField] HeroDBDictionary dictionary;
+    protected override void Update()
+    {
+        Debug.Log("Update...");
+        foreach (string heroName in dictionary.Keys)
+        {
+            HeroDBData data = dictionary[heroName];
+            data.prefab.defaultMaxHp = data.defaultHp;
+            data.prefab.defaultDamage = data.defaultDamage;
+        }
+    }
+    protected override SerializableDictionary<string, HeroDBData> GetDictionary() 
+        => dictionary;
+    public static List<string> HeroNames => instance.dictionary.Keys;
+}
