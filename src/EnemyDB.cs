@@ -1,5 +1,7 @@
 using UnityEngine;
 
+public enum EnemyType { Drone, Boss }
+
 [System.Serializable] public class EnemyDBData
 {
     public Enemy prefab;

@@ -35,6 +35,7 @@ public class EnemySpawner : MonoBehaviour
         copyPrefab.transform.parent = transform;
         copyPrefab.transform.localPosition = Vector2.zero; //소환
         copyPrefab.safetyDistance = sight;
+        copyPrefab.gameObject.SetActive(true);
     }
 
 

@@ -27,6 +27,7 @@ public static class Extension
     static IEnumerator IEDestroy(MonoBehaviour target, float after)
     {
         yield return new WaitForSeconds(after);
+        UnityEngine.Object.Destroy(target.gameObject);
     }
 
 }

@@ -24,6 +24,7 @@ public class GameManager : MonoBehaviour
 		statusPage.Float(false);
 		stagePage.SetGameOption(option);
 		stagePage.Float(true);
+		fileManager.StartAutoSaver(true);
 	}
 
 	// 타이틀 페이지로 이동
@@ -33,6 +34,7 @@ public class GameManager : MonoBehaviour
 
 		stagePage.Float(false);
 		statusPage.Float(true);
+		fileManager.StartAutoSaver(false);
 	}
 	public void Quit()
 	{

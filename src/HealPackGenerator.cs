@@ -5,6 +5,6 @@ public class HealPackGenerator : RatioGenerator
 {
     protected override void UpdateGenerateRatio()
     {
-        generateRatio = defaultGenerateRatio*StageManager.heroInventory.healPackDrop.value / 100.0f;
+        generateRatio = defaultGenerateRatio*StagePage.GetInstance().heroInventory.healPackDrop.value / 100.0f;
     }
 }

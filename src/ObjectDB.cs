@@ -1,6 +1,8 @@
 using UnityEngine;
 using System;
 
+public enum ObjectType { HealPack }
+
 [System.Serializable] public class ObjectDBDictionary : SerializableDictionary<ObjectType, GameObject>
 {}
 public class ObjectDB : DB<ObjectDB, ObjectType, GameObject>

@@ -1,10 +1,10 @@
 using UnityEngine;
 
-public class QuestDBDictionary : SerializableDictionary<string, string>
+[System.Serializable] public class QuestDBDictionary : SerializableDictionary<string, string>
 {}
 public class QuestDB : DB<QuestDB, string, string>
 {
-    QuestDBDictionary dictionary;
+    [SerializeField] QuestDBDictionary dictionary;
     public static string GetCondition(string questName) => Dictionary[questName];
     protected override SerializableDictionary<string, string> GetDictionary() => dictionary;
 }

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class HitEffector : MonoBehaviour
+{
+    public GameObject explosion;
+
+    public void ActiveExplosion()
+    {
+        explosion.SetActive(true);
+    }
+}
