@@ -25,14 +25,14 @@ class Character
     private int DfBanDamage { set { dfBanDamage = value; UpdateDamage(); } }
     void UpdateDamage()
     {
-        damage = defaultDamage * (strength / 250 - 1) + dfBanDamage;
+        Damage = defaultDamage * (strength / 250 - 1) + dfBanDamage;
     }
 }
 
 public class CharacterUI
 {
     Text damageText;
-    Character character;
+    Character character = new Character();
     CharacterUI()
     {
         character.OnUpdateDamage += UpdateDamage;

@@ -67,7 +67,7 @@ public class FileManager : MonoBehaviour
         BinaryFormatter bf = new BinaryFormatter();
         try
         {
-            FileStream file = File.Open(Application.persistentDataPath + path, FileMode.Open);
+            using FileStream file = File.Open(Application.persistentDataPath + path, FileMode.Open);
 
             object result = bf.Deserialize(file);
             file.Close();
