@@ -20,7 +20,7 @@ class Character
                 OnUpdateDamage();
         }
     }
-    private int DefualtDamage { set { defaultDamage = value; UpdateDamage(); } }
+    private int DefaultDamage { set { defaultDamage = value; UpdateDamage(); } }
     private int Strength { set { strength = value; UpdateDamage(); } }
     private int DfBanDamage { set { dfBanDamage = value; UpdateDamage(); } }
     void UpdateDamage()

@@ -10,7 +10,7 @@ public class GamePad : MonoBehaviour
     public event Action OnPressLeft = null;
     public event Action OnPressUpLeft = null;
     public event Action OnPressRight = null;
-    public event Action OnPressUpRignt = null;
+    public event Action OnPressUpRight = null;
     public event Action OnPressJump = null;
     public event Action OnPressSkillA = null;
     public event Action OnPressSkillB = null;

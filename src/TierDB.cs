@@ -18,8 +18,8 @@ public class TierDB : DB<TierDB, string, TierDBData>
     [SerializeField]
     private TierDBDictionary dictionary;
     protected override SerializableDictionary<string, TierDBData> GetDictionary() => dictionary;
-    public static Sprite GetSprite(int stage)
-        => instance.dictionary.Values[stage - 1].icon;
+    public static Sprite GetSprite(int tier)
+        => instance.dictionary.Values[tier - 1].icon;
     public static int GetMaxTier()
     {
         return instance.dictionary.Count;
