@@ -22,7 +22,6 @@ public class Enemy : BaseCharacterController
     {
         base.Awake();
         atAttack = -attackDelay;
-        StagePage stage = StagePage.GetInstance();
         hp = maxHp;
     }
     public virtual void SetTierDelta(TierDelta tierDelta)

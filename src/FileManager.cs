@@ -55,7 +55,6 @@ public class FileManager : MonoBehaviour
                 return new Player(VersionSaveData.Convert((PlayerSaveData)result));
             return new Player();
         }
-        SaveData data = (SaveData)result;
         return new Player((SaveData)result);
     }
     public void SavePlayer(Player player)
